@@ -1,4 +1,6 @@
 using System;
+using System.Net.Http;
+using System.Threading.Tasks;
 using Android.Net;
 using Android.Content;
 
@@ -35,6 +37,26 @@ namespace DrawMapPathXamarin
             return false;
         }
 
+        /// <summary>
+        /// This method gives the Address of the Telematics Server: the TELEMATICS_URL setting
+        /// when it is set, else the Address of the Demo Server
+        /// </summary>
+        internal static string FnGetServerUrl()
+        {
+            return Environment.GetEnvironmentVariable("TELEMATICS_URL") ?? "http://203.0.113.10/TelematicsDemo/Controller/pda_controller.jsp";
+        }
+
+        /// <summary>
+        /// This method Sends the Request for an act of the Telematics Server and gives its Response
+        /// </summary>
+        /// <param name="query">the act and its parameters</param>
+        /// <returns>the Response in JSON Format</returns>
+        internal static Task<string> FnDownloadAsync(string query)
+        {
+            HttpClient client = new HttpClient();
+            client.Timeout = TimeSpan.FromMilliseconds(30000);
+            return client.GetStringAsync(FnGetServerUrl() + "?" + query + "&outputtype=json");
+        }
 
     }
 }

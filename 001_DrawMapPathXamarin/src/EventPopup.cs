@@ -9,13 +9,12 @@ using Android.Views;
 
 using Com.Google.Android.Gms.Maps;
 using Com.Google.Android.Gms.Maps.Model;
-using Java.Util;
 
 
 using Plugin.Connectivity;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using static Android.App.ActionBar;
+using DrawMapPathXamarin.Model;
 namespace DrawMapPathXamarin
 {
     /// <summary>
@@ -42,7 +41,7 @@ namespace DrawMapPathXamarin
             mtxtDangerousTurning = view.FindViewById<TextView>(Resource.Id.txtDangerousTurning);
             mtxtAgrresiveTurning = view.FindViewById<TextView>(Resource.Id.txtAgrresiveTurning);
             mtxtDangerousAccelaration = view.FindViewById<TextView>(Resource.Id.txtDangerousAccelaration);
-            mtxtAggresiveAccelaration = view.FindViewById<TextView>(Resource.Id.txttmp);
+            mtxtAggresiveAccelaration = view.FindViewById<TextView>(Resource.Id.txtAggresiveAccelaration);
             mtxettmp = view.FindViewById<TextView>(Resource.Id.txttmp);
             mimageCancel = view.FindViewById<ImageView>(Resource.Id.imageCancel);
             mImageCalender = view.FindViewById<ImageView>(Resource.Id.imgCalender);
@@ -51,6 +50,24 @@ namespace DrawMapPathXamarin
         public override void OnActivityCreated(Bundle savedInstanceState)
         {
             base.OnActivityCreated(savedInstanceState);
+
+            // Here we have Fill the Counts per Manoeuvre of the Day which is Shown
+            var prefs = Android.App.Application.Context.GetSharedPreferences("DateInfo", FileCreationMode.Private);
+            string day = prefs.GetString("Date", System.DateTime.Today.ToString("yyyy-MM-dd"));
+            DataBase db = new DataBase();
+            mtxtDangerousBreaking.Text = db.selectCountIntable("dangerous", "braking", day);
+            mtxtAgrresiveBreaking.Text = db.selectCountIntable("warning", "braking", day);
+            mtxtDangerousTurning.Text = db.selectCountIntable("dangerous", "turning", day);
+            mtxtAgrresiveTurning.Text = db.selectCountIntable("warning", "turning", day);
+            mtxtDangerousAccelaration.Text = db.selectCountIntable("dangerous", "acceleration", day);
+            mtxtAggresiveAccelaration.Text = db.selectCountIntable("warning", "acceleration", day);
+            mimageCancel.Click += mimageCancel_Click;
+        }
+
+        // Here we have Close the Popup
+        private void mimageCancel_Click(object sender, System.EventArgs e)
+        {
+            FragmentManager.BeginTransaction().Remove(this).Commit();
         }
     }
 }

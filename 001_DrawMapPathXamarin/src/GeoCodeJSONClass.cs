@@ -31,6 +31,12 @@ namespace DrawMapPathXamarin
         public double lng { get; set; }
     }
 
+    public class Bounds
+    {
+        public Northeast2 northeast { get; set; }
+        public Southwest2 southwest { get; set; }
+    }
+
     public class Viewport
     {
         public Northeast2 northeast { get; set; }

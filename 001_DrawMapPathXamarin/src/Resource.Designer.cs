@@ -302,6 +302,12 @@ namespace DrawMapPathXamarin {
 			// aapt resource value: 0x7f02003a
 			public const int rightarw = 2130837562;
 			
+			// aapt resource value: 0x7f02003e
+			public const int round_cell = 2130837566;
+			
+			// aapt resource value: 0x7f02003f
+			public const int round_cell_warning = 2130837567;
+			
 			// aapt resource value: 0x7f02003b
 			public const int setting = 2130837563;
 			

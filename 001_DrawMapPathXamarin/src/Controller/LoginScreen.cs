@@ -15,7 +15,6 @@ using Android.Util;
 using Newtonsoft.Json;
 using DrawMapPathXamarin.Model;
 using Com.Quatavo;
-using Android.Provider;
 
 namespace DrawMapPathXamarin.Controller
 {
@@ -23,7 +22,7 @@ namespace DrawMapPathXamarin.Controller
     /// This Class is for User Can Login into this Application
     ///  which is used When Application is laungch First Time
     /// </summary>
-    [Activity(Label = "LoginScreen",  Theme = "@style/MyCustomTheme")]
+    [Activity(Label = "LoginScreen", MainLauncher = true, Theme = "@style/MyCustomTheme")]
     public class LoginScreen : Activity
     {
 
@@ -48,12 +47,12 @@ namespace DrawMapPathXamarin.Controller
             // Here we have Initialize the all Events
             base.OnCreate(savedInstanceState);
             QuataVo.Begin(this, "YOUR_QUATAVO_APP_TOKEN");
-            SetContentView(Resource.Layout.LoginLayout);
+            SetContentView(Resource.Layout.LoginScreen);
 
-            mUserName = FindViewById<EditText>(Resource.Id.txtUserName);
-            mPassword = FindViewById<EditText>(Resource.Id.txtPassword);
-            mLogin = FindViewById<Button>(Resource.Id.btnLogin);
-            mProgressBar = FindViewById<ProgressBar>(Resource.Id.downloadProgress);
+            mUserName = FindViewById<EditText>(Resource.Id.emailOrNameEditText);
+            mPassword = FindViewById<EditText>(Resource.Id.pwdEditText);
+            mLogin = FindViewById<Button>(Resource.Id.loginBtn);
+            mProgressBar = FindViewById<ProgressBar>(Resource.Id.pbLoading);
             mrelLoading = FindViewById<RelativeLayout>(Resource.Id.relLoading);
             mtxtProgress = FindViewById<TextView>(Resource.Id.txtProgress);
 
@@ -80,7 +79,7 @@ namespace DrawMapPathXamarin.Controller
             }
 
             // Set the Complete Url for Get the Data From Server
-            wUrl = "http://203.0.113.10/TelematicsDemo/Controller/pda_controller.jsp?act=ubidriverlogin&username=" + Uri.EscapeDataString(mUserName.Text) + "&password=" + Uri.EscapeDataString(mPassword.Text) + "&outputtype=json";
+            wUrl = CommonHelperClass.FnGetServerUrl() + "?act=ubidriverlogin&username=" + Uri.EscapeDataString(mUserName.Text) + "&password=" + Uri.EscapeDataString(mPassword.Text) + "&outputtype=json";
             // Call the Method for Send the Request to Server and get Response into JSON Array
             downloadLoginFeedAsync(wUrl);
         }
@@ -132,9 +131,9 @@ namespace DrawMapPathXamarin.Controller
             mrelLoading.Visibility = ViewStates.Visible;
              mtxtProgress.Text = "Authenticating Please Wait ..!!";
              HttpClient client = new HttpClient();
+              client.Timeout = TimeSpan.FromMilliseconds(30000);
              var response = client.GetStringAsync(url);
               string content="";
-              client.Timeout = TimeSpan.FromMilliseconds(30000);
               try
               {
                   content = await response;
@@ -145,7 +144,7 @@ namespace DrawMapPathXamarin.Controller
                   mrelLoading.Visibility = ViewStates.Gone;
                   mtxtProgress.Text = "";
                   Toast.MakeText(this, "Internet Connection Not found .!", ToastLength.Long).Show();
-               
+                  return;
               }
 
 

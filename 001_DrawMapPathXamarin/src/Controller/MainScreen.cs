@@ -51,7 +51,7 @@ namespace DrawMapPathXamarin.Controller
             QuataVo.Begin(this, "YOUR_QUATAVO_APP_TOKEN");
 
             mLinLogout = FindViewById<LinearLayout>(Resource.Id.linLogout);
-            mImageLogout = FindViewById<ImageView>(Resource.Id.imgLogout);
+            mImageLogout = FindViewById<ImageView>(Resource.Id.imageLogout);
             mTextLogout = FindViewById<TextView>(Resource.Id.txtLogout);
             mLinDailyScore = FindViewById<LinearLayout>(Resource.Id.linDailyScore);
             mImageDailyScore = FindViewById<ImageView>(Resource.Id.imgDailyScore);
@@ -60,7 +60,7 @@ namespace DrawMapPathXamarin.Controller
             mimgJourney = FindViewById<ImageView>(Resource.Id.imgJourney);
             mtxtJourney = FindViewById<TextView>(Resource.Id.txtJourney);
             mlinSetting = FindViewById<LinearLayout>(Resource.Id.linSetting);
-            mimageSetting = FindViewById<ImageView>(Resource.Id.imgSetting);
+            mimageSetting = FindViewById<ImageView>(Resource.Id.imageSetting);
             mtxtSetting = FindViewById<TextView>(Resource.Id.txtSetting);
 
 

@@ -61,11 +61,11 @@ namespace DrawMapPathXamarin.Model
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
           
-            View view = convertView ?? activity.LayoutInflater.Inflate(Resource.Layout.ListEvent, parent, false);
+            View view = convertView ?? activity.LayoutInflater.Inflate(Resource.Layout.list_view_data_row_drivingevent, parent, false);
 
           
             var txtDateTime = view.FindViewById<TextView>(Resource.Id.txtDateTime);
-            var txteventValue = view.FindViewById<TextView>(Resource.Id.txteventValue);
+            var txteventValue = view.FindViewById<TextView>(Resource.Id.txtEvent);
             var txtRound = view.FindViewById<TextView>(Resource.Id.txtRound);
             var lineUpper = view.FindViewById<View>(Resource.Id.lineUpper);
                 var lineBelow = view.FindViewById<View>(Resource.Id.lineBelow);

@@ -54,7 +54,7 @@ namespace DrawMapPathXamarin.Model
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             
-            View view = convertView ?? activity.LayoutInflater.Inflate(Resource.Layout.ListJourneyLog, parent, false);
+            View view = convertView ?? activity.LayoutInflater.Inflate(Resource.Layout.list_view_data_journeylog, parent, false);
             var txtDateTime = view.FindViewById<TextView>(Resource.Id.txtDateTime);
             var txtPlace = view.FindViewById<TextView>(Resource.Id.txtPlace);
             var txtDuration = view.FindViewById<TextView>(Resource.Id.txtDuration);
