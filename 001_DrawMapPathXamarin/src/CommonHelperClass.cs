@@ -51,11 +51,11 @@ namespace DrawMapPathXamarin
         /// </summary>
         /// <param name="query">the act and its parameters</param>
         /// <returns>the Response in JSON Format</returns>
-        internal static Task<string> FnDownloadAsync(string query)
+        internal static async Task<string> FnDownloadAsync(string query)
         {
-            HttpClient client = new HttpClient();
+            using HttpClient client = new HttpClient();
             client.Timeout = TimeSpan.FromMilliseconds(30000);
-            return client.GetStringAsync(FnGetServerUrl() + "?" + query + "&outputtype=json");
+            return await client.GetStringAsync(FnGetServerUrl() + "?" + query + "&outputtype=json");
         }
 
     }

@@ -65,7 +65,7 @@ namespace DrawMapPathXamarin.Controller
 
 
             // Here We have Check the Validate the Blank or Null Value
-            if (mUserName.Length() ==0 && mPassword.Length() ==0)
+            if (mUserName.Length() ==0 || mPassword.Length() ==0)
             {
                 Toast.MakeText(this, "UserId and Password Are Blank !", ToastLength.Long).Show();
                 return;
@@ -130,7 +130,7 @@ namespace DrawMapPathXamarin.Controller
             // For Showing the Loading Screen
             mrelLoading.Visibility = ViewStates.Visible;
              mtxtProgress.Text = "Authenticating Please Wait ..!!";
-             HttpClient client = new HttpClient();
+             using HttpClient client = new HttpClient();
               client.Timeout = TimeSpan.FromMilliseconds(30000);
              var response = client.GetStringAsync(url);
               string content="";
