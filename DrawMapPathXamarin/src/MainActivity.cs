@@ -21,7 +21,7 @@ namespace DrawMapPathXamarin
     [Activity(Label = "MainActivity", Theme = "@android:style/Theme.NoTitleBar")]
     public class MainActivity : Activity, IOnMapReadyCallback
     {
-        public static int counter;          // The Position of the Journey which is Tapped
+        public static int selectedPosition; // The Position of the Journey which is Tapped
         public static bool ChangeColor;     // True once a Journey is Tapped
 
         // This is All Elements Which Are Used in this Layout
@@ -60,7 +60,7 @@ namespace DrawMapPathXamarin
             mbtnTerrain.Click += (sender, e) => mMap.MapType = GoogleMap.MapTypeTerrain;
             mlistView1.ItemClick += mlistView1_ItemClick;
 
-            counter = -1;
+            selectedPosition = -1;
             ChangeColor = false;
             var prefs = Android.App.Application.Context.GetSharedPreferences("UserInfo", FileCreationMode.Private);
             PlateNo = prefs.GetString("UserID", "");
@@ -114,7 +114,7 @@ namespace DrawMapPathXamarin
         // Here we have Mark the Tapped Journey and Draw its Path on the Map
         private async void mlistView1_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            counter = e.Position;
+            selectedPosition = e.Position;
             ChangeColor = true;
             mAdapter.NotifyDataSetChanged();
 

@@ -65,15 +65,15 @@ namespace DrawMapPathXamarin.Controller
 
 
             // Here is performing a OnCLick Event over Image,Text and Layout
-            mLinLogout.Click += mRelativeLayout_Click;
-            mImageLogout.Click += mRelativeLayout_Click;
-            mTextLogout.Click += mRelativeLayout_Click;
+            mLinLogout.Click += mLogout_Click;
+            mImageLogout.Click += mLogout_Click;
+            mTextLogout.Click += mLogout_Click;
             mLinDailyScore.Click += mDailyScore_Click;
             mImageDailyScore.Click += mDailyScore_Click;
             mTextDailyScore.Click += mDailyScore_Click;
-            mlinJourney.Click += mJournyLog_Click;
-            mimgJourney.Click += mJournyLog_Click;
-            mtxtJourney.Click += mJournyLog_Click;
+            mlinJourney.Click += mJourneyLog_Click;
+            mimgJourney.Click += mJourneyLog_Click;
+            mtxtJourney.Click += mJourneyLog_Click;
             mlinSetting.Click += mSetting_Click;
             mimageSetting.Click += mSetting_Click;
             mtxtSetting.Click += mSetting_Click;
@@ -83,40 +83,40 @@ namespace DrawMapPathXamarin.Controller
 
         private void mDailyScore_Click(object sender, EventArgs e)
         {
-            Intent loggedIntent = new Intent(this, typeof(ScoreScreen));
-            this.StartActivity(loggedIntent);
+            Intent scoreIntent = new Intent(this, typeof(ScoreScreen));
+            this.StartActivity(scoreIntent);
         }
-        private void mJournyLog_Click(object sender, EventArgs e)
+        private void mJourneyLog_Click(object sender, EventArgs e)
         {
-            Intent loggedIntent = new Intent(this, typeof(MainActivity));
-            this.StartActivity(loggedIntent);
+            Intent journeyIntent = new Intent(this, typeof(MainActivity));
+            this.StartActivity(journeyIntent);
         }
 
         private void mSetting_Click(object sender, EventArgs e)
         {
-            Intent loggedIntent = new Intent(this, typeof(Setting));
-            this.StartActivity(loggedIntent);
+            Intent settingIntent = new Intent(this, typeof(Setting));
+            this.StartActivity(settingIntent);
         }
 
 
-        private void mRelativeLayout_Click(object sender, EventArgs e)
+        private void mLogout_Click(object sender, EventArgs e)
         {
             var prefs = Android.App.Application.Context.GetSharedPreferences("UserInfo", FileCreationMode.Private);
             var prefEditor = prefs.Edit();
             prefEditor.Clear();
             prefEditor.Apply();
 
-            var prefs1 = Android.App.Application.Context.GetSharedPreferences("DateInfo", FileCreationMode.Private);
-            var prefEditor1 = prefs1.Edit();
-            prefEditor1.Clear();
-            prefEditor1.Apply();
+            var datePrefs = Android.App.Application.Context.GetSharedPreferences("DateInfo", FileCreationMode.Private);
+            var datePrefEditor = datePrefs.Edit();
+            datePrefEditor.Clear();
+            datePrefEditor.Apply();
 
         
-            Intent loggedIntent = new Intent(this, typeof(LoginScreen));
-            loggedIntent.AddFlags(ActivityFlags.ClearTop);
-            loggedIntent.AddFlags(ActivityFlags.NewTask);
-            loggedIntent.AddFlags(ActivityFlags.ClearTask);
-            this.StartActivity(loggedIntent);
+            Intent loginIntent = new Intent(this, typeof(LoginScreen));
+            loginIntent.AddFlags(ActivityFlags.ClearTop);
+            loginIntent.AddFlags(ActivityFlags.NewTask);
+            loginIntent.AddFlags(ActivityFlags.ClearTask);
+            this.StartActivity(loginIntent);
           
         }
     }

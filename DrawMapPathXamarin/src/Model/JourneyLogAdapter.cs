@@ -71,7 +71,7 @@ namespace DrawMapPathXamarin.Model
             txtDuration.Text = values[1];
 
             // Here We have Change the color a click christerstic
-            if (position != MainActivity.counter)
+            if (position != MainActivity.selectedPosition)
             {
                 if (MainActivity.ChangeColor == true)
                 {
