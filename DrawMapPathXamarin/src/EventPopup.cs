@@ -23,7 +23,7 @@ namespace DrawMapPathXamarin
     /// </summary>
     public class EventPopup : Android.App.Fragment
     {
-        private TextView mtxtDangerousBreaking, mtxtAgrresiveBreaking, mtxtDangerousTurning, mtxtAgrresiveTurning, mtxtDangerousAccelaration, mtxtAggresiveAccelaration, mtxettmp;
+        private TextView mtxtDangerousBreaking, mtxtAgrresiveBreaking, mtxtDangerousTurning, mtxtAgrresiveTurning, mtxtDangerousAccelaration, mtxtAggresiveAccelaration, mtxttmp;
         private ImageView mimageCancel;
         private ImageView mImageCalender;
 
@@ -42,7 +42,7 @@ namespace DrawMapPathXamarin
             mtxtAgrresiveTurning = view.FindViewById<TextView>(Resource.Id.txtAgrresiveTurning);
             mtxtDangerousAccelaration = view.FindViewById<TextView>(Resource.Id.txtDangerousAccelaration);
             mtxtAggresiveAccelaration = view.FindViewById<TextView>(Resource.Id.txtAggresiveAccelaration);
-            mtxettmp = view.FindViewById<TextView>(Resource.Id.txttmp);
+            mtxttmp = view.FindViewById<TextView>(Resource.Id.txttmp);
             mimageCancel = view.FindViewById<ImageView>(Resource.Id.imageCancel);
             mImageCalender = view.FindViewById<ImageView>(Resource.Id.imgCalender);
             return view;

@@ -19,13 +19,13 @@ namespace DrawMapPathXamarin
         public double lng { get; set; }
     }
 
-    public class Northeast2
+    public class Northeast
     {
         public double lat { get; set; }
         public double lng { get; set; }
     }
 
-    public class Southwest2
+    public class Southwest
     {
         public double lat { get; set; }
         public double lng { get; set; }
@@ -33,14 +33,14 @@ namespace DrawMapPathXamarin
 
     public class Bounds
     {
-        public Northeast2 northeast { get; set; }
-        public Southwest2 southwest { get; set; }
+        public Northeast northeast { get; set; }
+        public Southwest southwest { get; set; }
     }
 
     public class Viewport
     {
-        public Northeast2 northeast { get; set; }
-        public Southwest2 southwest { get; set; }
+        public Northeast northeast { get; set; }
+        public Southwest southwest { get; set; }
     }
 
     public class Geometry

@@ -39,7 +39,7 @@ namespace DrawMapPathXamarin.Controller
         private RootObject result;          // In This Variable We have Store the Data Coming from Server in JSON Format
         private string PlateNo;             // This is Used to Store the Data for Showing in Header Layout
         private string wUrl;                // For Set The Complete Url for Getting the Data From Server
-        private LoginResultObject eresult;
+        private LoginResultObject loginResult;
        
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -152,10 +152,10 @@ namespace DrawMapPathXamarin.Controller
              Console.Out.WriteLine("Response Body: \r\n {0}", content);
                    if (content.Length>2)
                     {
-                        eresult = JsonConvert.DeserializeObject<LoginResultObject>(content);
+                        loginResult = JsonConvert.DeserializeObject<LoginResultObject>(content);
                         RunOnUiThread(() =>
                         {
-                            PlateNo = eresult.result[0].plate_no.ToString();
+                            PlateNo = loginResult.result[0].plate_no.ToString();
                             var prefs = Android.App.Application.Context.GetSharedPreferences("UserInfo", FileCreationMode.Private);
                             var prefEditor = prefs.Edit();
                             prefEditor.PutString("UserID", PlateNo);

@@ -8,7 +8,7 @@ using Android.Graphics;
 
 namespace DrawMapPathXamarin.Model
 {
-    public class ViewHolder2 : Java.Lang.Object
+    public class JourneyLogViewHolder : Java.Lang.Object
     {
         public TextView txtDateTime { get; set; }
         public TextView txtPlace { get; set; }
