@@ -64,8 +64,7 @@ namespace DrawMapPathXamarin.Model
                 using (var connection = new SQLiteConnection(System.IO.Path.Combine(folder, "OBD.db"), true))
                 {
                     // Select all Data From Data Base
-                    var result = connection.Table<EventResult>().ToList();
-                    return result;
+                    return connection.Table<EventResult>().ToList();
                 }
             }
             catch (SQLite.SQLiteException ex)
@@ -188,7 +187,7 @@ namespace DrawMapPathXamarin.Model
                     Android.Util.Log.Info("Deleting ", "Called");
 
                     // Delete all Data From Data Base
-                    var result = connection.DeleteAll<EventResult>();
+                    connection.DeleteAll<EventResult>();
                     return true;
                 }
             }

@@ -74,8 +74,7 @@ namespace DrawMapPathXamarin.Model
             // Here We have Assign the received value 
             txtDateTime.Text = listEvent[position].timestamp;
             txteventValue.Text = listEvent[position].severity +" "+listEvent[position].description;
-            string titleText = new CultureInfo("en-US").TextInfo.ToTitleCase(txteventValue.Text.ToString());
-            txteventValue.Text = titleText.ToString();
+            txteventValue.Text = new CultureInfo("en-US").TextInfo.ToTitleCase(txteventValue.Text);
             // Here we have to change the background color based on the Severity
             if (listEvent[position].severity == "dangerous")
             {
@@ -87,7 +86,7 @@ namespace DrawMapPathXamarin.Model
             }
 
             // Here we have Selected the value from particuler positions to chage the color of Vertical Line
-                int total = int.Parse(listEvent.Count.ToString());
+                int total = listEvent.Count;
                 lineUpper.SetBackgroundColor(Color.ParseColor("#aaaaaa"));
                 lineBelow.SetBackgroundColor(Color.ParseColor("#aaaaaa"));
                 if (position == 0 && position == total - 1)

@@ -64,9 +64,7 @@ namespace DrawMapPathXamarin.Model
             // Here We have Assign the received value 
             txtPlace.Text = listJourneyLog[position].address.ToString();
             relLayer.Visibility = ViewStates.Gone;
-            string datetime = listJourneyLog[position].datetime.ToString();
-            char[] character = { '|' };
-            string[] values = datetime.Split(character);
+            string[] values = listJourneyLog[position].datetime.Split('|');
             txtDateTime.Text = values[0];
             txtDuration.Text = values[1];
 
